@@ -224,13 +224,16 @@ public class GameTests
 	}
 
 	[Fact]
-	public void ThirdRiderStuntPicksOneClipWithItsSound()
+	public void ThirdRiderStuntsPickOneClipWithItsSound()
 	{
-		var lines = Play("load myscene3\nframes 1\nsend speedmanager stunt\nshow Hot_Girl_01\nshow finalbiker\nshow");
-		string clips = string.Join(" ", lines.Where(line => line.StartsWith("clips ")));
-		string sound = Last(lines, "playing").Split(' ')[1];
+		var lines = Play(string.Concat(Enumerable.Repeat("load myscene3\nframes 1\nsend speedmanager stunt\nshow Hot_Girl_01\nshow finalbiker\nshow\n", 25)));
 		var stunts = new[] { ("black2anim1(1.5)", "stunt1sound"), ("black2anim2(1)", "stunt2sound"), ("black2anim3(1)", "stunt3sound"), ("black2anim4(1)", "stuntsoundwoohoo"), ("blackgirlanim4(1)", "stuntsoundwoohoo") };
-		Assert.Contains((clips.Split(' ')[1], sound), stunts);
+		for (int i = Array.FindIndex(lines, line => line.StartsWith("Hot_Girl_01")); i >= 0; i = Array.FindIndex(lines, i + 1, line => line.StartsWith("Hot_Girl_01")))
+		{
+			string clip = (lines[i + 1] + lines[i + 3]).Substring("clips clips".Length).Trim();
+			string sound = lines.Skip(i).First(line => line.StartsWith("playing")).Split(' ')[1];
+			Assert.Contains((clip, sound), stunts);
+		}
 	}
 
 	[Fact]
@@ -298,6 +301,16 @@ public class GameTests
 	}
 
 	[Fact]
+	public void EachNewCarIsColouredByItsName()
+	{
+		var lines = Play(Ride + string.Concat(Enumerable.Repeat("enter pathcollider\nexit pathcollider\nshow 1/body\nshow 2/body\nshow 3/body\nshow 4/body\n", 20)));
+		var colours = new[] { "colour 1 0 0", "colour 1 0.92 0.016", "colour 0 0 0", "colour 0 0 1" };
+		for (int i = 0; i < lines.Length; i++)
+			if (lines[i].Contains("/body position"))
+				Assert.Equal(colours[lines[i][0] - '1'], lines[i + 1]);
+	}
+
+	[Fact]
 	public void CrashSavesTheScoreAndReturnsToTheMenu()
 	{
 		var lines = Play("pref HighScore 3\npref TotalScore 100\n" + Ride + "enter coin\nexit point3\nenter Collidercar\nshow finalbiker\nshow\nframes 59\nshow\nframes 2\nshow");
@@ -312,7 +325,7 @@ public class GameTests
 	[Fact]
 	public void OnlyTheFirstCarHitCountsAndAHighScoreMustBeBeaten()
 	{
-		var lines = Play("pref HighScore 50\npref TotalScore 100\n" + Ride + "exit point3\nenter Collidercar\nframes 30\nenter Collidercar\nframes 62\nshow");
+		var lines = Play("pref HighScore 50\npref TotalScore 100\n" + Ride + "exit point3\nenter Collidercar\nenter Collidercar\nframes 62\nshow");
 		Assert.Contains("pref HighScore=50", lines);
 		Assert.Contains("pref TotalScore=120", lines);
 		Assert.DoesNotContain("pref IsHighScore=1", lines);

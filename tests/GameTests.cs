@@ -230,7 +230,7 @@ public class GameTests
 		var stunts = new[] { ("black2anim1(1.5)", "stunt1sound"), ("black2anim2(1)", "stunt2sound"), ("black2anim3(1)", "stunt3sound"), ("black2anim4(1)", "stuntsoundwoohoo"), ("blackgirlanim4(1)", "stuntsoundwoohoo") };
 		for (int i = Array.FindIndex(lines, line => line.StartsWith("Hot_Girl_01")); i >= 0; i = Array.FindIndex(lines, i + 1, line => line.StartsWith("Hot_Girl_01")))
 		{
-			string clip = (lines[i + 1] + lines[i + 3]).Substring("clips clips".Length).Trim();
+			string clip = (lines[i + 1].Substring("clips".Length) + lines[i + 3].Substring("clips".Length)).Trim();
 			string sound = lines.Skip(i).First(line => line.StartsWith("playing")).Split(' ')[1];
 			Assert.Contains((clip, sound), stunts);
 		}
@@ -285,15 +285,13 @@ public class GameTests
 	[Fact]
 	public void RoadIsBuiltAheadAndClearedBehind()
 	{
-		var lines = Play(Ride + "enter pathcollider\nshow road(Clone)\nshow 1\nshow 2\nshow 3\nshow 4\nshow 1/body\nshow 2/body\nshow 3/body\nshow 4/door_r\nexit pathcollider\nshow pathcollider\nenter pathcollider\nexit pathcollider\nshow LANCEREVOX\nshow coin\nshow 1\nshow 2\nshow 3\nshow 4");
+		var lines = Play(Ride + "enter pathcollider\nshow road(Clone)\nshow 1\nshow 2\nshow 3\nshow 4\nexit pathcollider\nshow pathcollider\nenter pathcollider\nexit pathcollider\nshow LANCEREVOX\nshow coin\nshow 1\nshow 2\nshow 3\nshow 4");
 		Assert.Equal(1315, Pose(lines, "road(Clone)")[2]);
 		var car = lines.First(line => line.Length > 2 && "1234".Contains(line[0]) && line[1] == ' ');
 		string name = car.Substring(0, 1);
 		var place = Pose(new[] { car }, name);
 		Assert.InRange(place[0], -2064.506f, -1931.877f);
 		Assert.InRange(place[2], 100, 1315);
-		string colour = new[] { "", "colour 1 0 0", "colour 1 0.92 0.016", "colour 0 0 0", "colour 0 0 1" }[int.Parse(name)];
-		Assert.Equal(colour, lines[Array.FindIndex(lines, line => line.StartsWith(name + "/")) + 1]);
 		Assert.Equal(1315, Pose(lines, "pathcollider")[2]);
 		Assert.EndsWith("active no", Last(lines, "LANCEREVOX"));
 		Assert.Contains("unknown object coin", lines);

@@ -145,7 +145,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime = 1 / 60f;
-		public static float time => (float)Engine.now;
 	}
 
 	public static class Screen

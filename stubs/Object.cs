@@ -31,15 +31,11 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public Transform transform => gameObject.transform;
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+		public string tag => gameObject.tag;
 		public AudioSource audio => gameObject.audio;
-		public GUIText guiText => gameObject.guiText;
 		public Animation animation => gameObject.animation;
 		public Renderer renderer => gameObject.renderer;
 		public Rigidbody rigidbody => gameObject.rigidbody;
-		public Camera camera => gameObject.camera;
-
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
 		internal virtual Component CopyTo(GameObject owner)
 		{

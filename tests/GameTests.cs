@@ -27,6 +27,9 @@ public class GameTests
 		return new[] { 2, 3, 4, 6, 7, 8 }.Select(i => float.Parse(words[i], CultureInfo.InvariantCulture)).ToArray();
 	}
 
+	/// <summary>A `show` line of a car that the road made: bikescript names them 1 to 4.</summary>
+	static bool IsNewCar(string line) => line.Length > 2 && "1234".Contains(line[0]) && line[1] == ' ';
+
 	[Fact]
 	public void MenuAppliesMuteShowsPointsAndPlaysHighScoreSoundOnce()
 	{
@@ -149,7 +152,7 @@ public class GameTests
 		Assert.EndsWith("active no", Last(lines, "Flame"));
 		Assert.Equal(600 + 500 / 60f, Pose(lines, "LANCEREVOX")[2], 3);
 		Assert.Equal(300, Pose(lines, "coin")[2]);
-		var generated = lines.Where(line => line.Length > 2 && "1234".Contains(line[0]) && line[1] == ' ').ToArray();
+		var generated = lines.Where(IsNewCar).ToArray();
 		Assert.Equal(2, generated.Length);
 		string name = generated[0].Substring(0, 1);
 		float speed = new[] { 0, 400, 300, 200, 400 }[int.Parse(name)];
@@ -287,7 +290,7 @@ public class GameTests
 	{
 		var lines = Play(Ride + "enter pathcollider\nshow road(Clone)\nshow 1\nshow 2\nshow 3\nshow 4\nexit pathcollider\nshow pathcollider\nenter pathcollider\nexit pathcollider\nshow LANCEREVOX\nshow coin\nshow 1\nshow 2\nshow 3\nshow 4");
 		Assert.Equal(1315, Pose(lines, "road(Clone)")[2]);
-		var car = lines.First(line => line.Length > 2 && "1234".Contains(line[0]) && line[1] == ' ');
+		var car = lines.First(IsNewCar);
 		string name = car.Substring(0, 1);
 		var place = Pose(new[] { car }, name);
 		Assert.InRange(place[0], -2064.506f, -1931.877f);
@@ -295,7 +298,7 @@ public class GameTests
 		Assert.Equal(1315, Pose(lines, "pathcollider")[2]);
 		Assert.EndsWith("active no", Last(lines, "LANCEREVOX"));
 		Assert.Contains("unknown object coin", lines);
-		Assert.Single(lines.Where(line => line.Length > 2 && "1234".Contains(line[0]) && line[1] == ' '), line => line != car);
+		Assert.Single(lines.Where(IsNewCar), line => line != car);
 	}
 
 	[Fact]

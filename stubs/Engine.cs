@@ -35,6 +35,8 @@ namespace UnityEngine
 			Application.openedURLs.Clear();
 			Application.quitRequested = false;
 			Handheld.indicatorShown = false;
+			Handheld.style = AndroidActivityIndicatorStyle.DontShow;
+			GUI.skin = null;
 			GUI.click = null;
 			GUI.drawn.Clear();
 		}

@@ -215,28 +215,30 @@ public class GameTests
 		Assert.Contains("label speedlbl: 105", lines);
 	}
 
-	[Theory]
-	[InlineData(1, "Hot_Girl_01", "blackgirlanim5(1)", "blacksound4")]
-	[InlineData(2, "finalbiker", "blackgirlanim4(1)", "stuntboy2")]
-	public void StuntPlaysTheRidersClipAndSound(int level, string rider, string clip, string sound)
+	static readonly string[][] Stunts =
 	{
-		var lines = Play($"load myscene{level}\nframes 1\nsend speedmanager accelerate\nsend speedmanager stunt\nshow Flame\nshow {rider}\nshow");
-		Assert.EndsWith("active no", Last(lines, "Flame"));
-		Assert.Contains("clips " + clip, lines);
-		Assert.Contains(sound, Last(lines, "playing").Split(' '));
-	}
+		new[] { "blackgirlanim1(1) blacksound1", "blackgirlanim2(2) blacksound2", "blackgirlanim3(1) blacksound3", "blackgirlanim4(1) blacksound1", "blackgirlanim5(1) blacksound4" },
+		new[] { "blackgirlanim1(1) stuntboy1", "blackgirlanim4(1) stuntboy2" },
+		new[] { "black2anim1(1.5) stunt1sound", "black2anim2(1) stunt2sound", "black2anim3(1) stunt3sound", "black2anim4(1) stuntsoundwoohoo", "blackgirlanim4(1) stuntsoundwoohoo" },
+	};
 
-	[Fact]
-	public void ThirdRiderStuntsPickOneClipWithItsSound()
+	/// <summary>Over 30 boosted stunts, each is one of the rider's clips with its sound, the flame is hidden, and the choice varies.</summary>
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	[InlineData(3)]
+	public void StuntsPickOneOfTheRidersClipsWithItsSound(int level)
 	{
-		var lines = Play(string.Concat(Enumerable.Repeat("load myscene3\nframes 1\nsend speedmanager stunt\nshow Hot_Girl_01\nshow finalbiker\nshow\n", 25)));
-		var stunts = new[] { ("black2anim1(1.5)", "stunt1sound"), ("black2anim2(1)", "stunt2sound"), ("black2anim3(1)", "stunt3sound"), ("black2anim4(1)", "stuntsoundwoohoo"), ("blackgirlanim4(1)", "stuntsoundwoohoo") };
-		for (int i = Array.FindIndex(lines, line => line.StartsWith("Hot_Girl_01")); i >= 0; i = Array.FindIndex(lines, i + 1, line => line.StartsWith("Hot_Girl_01")))
+		var lines = Play(string.Concat(Enumerable.Repeat($"load myscene{level}\nframes 1\nsend speedmanager accelerate\nsend speedmanager stunt\nshow Flame\nshow Hot_Girl_01\nshow finalbiker\nshow\n", 30)));
+		var played = Enumerable.Range(0, lines.Length).Where(i => lines[i].StartsWith("Hot_Girl_01")).Select(i =>
 		{
+			Assert.EndsWith("active no", lines[i - 1]);
 			string clip = (lines[i + 1].Substring("clips".Length) + lines[i + 3].Substring("clips".Length)).Trim();
-			string sound = lines.Skip(i).First(line => line.StartsWith("playing")).Split(' ')[1];
-			Assert.Contains((clip, sound), stunts);
-		}
+			return clip + " " + lines.Skip(i).First(line => line.StartsWith("playing")).Split(' ')[1];
+		}).ToList();
+		Assert.Equal(30, played.Count);
+		Assert.All(played, stunt => Assert.Contains(stunt, Stunts[level - 1]));
+		Assert.True(played.Distinct().Count() > 1);
 	}
 
 	[Fact]

@@ -150,7 +150,7 @@ public class speedmanager : MonoBehaviour
 				// stops a stunt from cutting off one already in progress.
 				if (!GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim1") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim2") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim3") && !GameObject.Find("finalbiker").animation.IsPlaying("blackgirlanim4") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim5"))
 				{
-					abcd = 5;
+					abcd = UnityEngine.Random.Range(0, 6);
 					if (abcd == 1)
 					{
 						GameObject.Find("blacksound1").audio.Play();
@@ -208,6 +208,7 @@ public class speedmanager : MonoBehaviour
 			{
 				if (!GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim1") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim2") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim3") && !GameObject.Find("finalbiker").animation.IsPlaying("blackgirlanim4") && !GameObject.Find("finalbiker").animation.IsPlaying("jack1anim"))
 				{
+					abcd = UnityEngine.Random.Range(0, 3);
 					if (abcd == 1)
 					{
 						GameObject.Find("stuntboy1").audio.Play();

@@ -230,9 +230,9 @@ public class GameTests
 	public void StuntsPickOneOfTheRidersClipsWithItsSound(int level)
 	{
 		var lines = Play(string.Concat(Enumerable.Repeat($"load myscene{level}\nframes 1\nsend speedmanager accelerate\nsend speedmanager stunt\nshow Flame\nshow Hot_Girl_01\nshow finalbiker\nshow\n", 30)));
+		Assert.All(lines.Where(line => line.StartsWith("Flame")), line => Assert.EndsWith("active no", line));
 		var played = Enumerable.Range(0, lines.Length).Where(i => lines[i].StartsWith("Hot_Girl_01")).Select(i =>
 		{
-			Assert.EndsWith("active no", lines[i - 1]);
 			string clip = (lines[i + 1].Substring("clips".Length) + lines[i + 3].Substring("clips".Length)).Trim();
 			return clip + " " + lines.Skip(i).First(line => line.StartsWith("playing")).Split(' ')[1];
 		}).ToList();

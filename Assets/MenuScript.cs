@@ -18,12 +18,12 @@ public class MenuScript : UnityEngine.MonoBehaviour
         else
         UnityEngine.AudioListener.pause = false;
         int currentscore = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
-        (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =  currentscore.ToString();    
+        UnityEngine.GameObject.Find("pointlbl").guiText.text =  currentscore.ToString();    
         // The flag set on a new high score is consumed here, so the sound plays only once per
         // record.
         ishighscore =UnityEngine.PlayerPrefs.GetInt ("IsHighScore");
        if(ishighscore == 1){
-        (audio as UnityEngine.AudioSource).Play();
+        audio.Play();
          
             ishighscore= 0;
             // It is cleared in the saved prefs as well, so reloading the menu does not replay the
@@ -37,19 +37,19 @@ public class MenuScript : UnityEngine.MonoBehaviour
     }
     public virtual void play ()  
     {
-        (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+        UnityEngine.GameObject.Find("btnselectsound").audio.Play();
         StartCoroutine(LoadSelectLevel ());
     }
     public virtual void moregames (){     
    UnityEngine.Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.moregames");
     }
     public virtual void quit (){
-    (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
     UnityEngine.Application.Quit();
     }
     public virtual void setting ()  
     {
-    (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
     UnityEngine.Application.LoadLevel("finalsettings");
     }  
     public virtual void rate ()  

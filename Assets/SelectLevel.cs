@@ -13,7 +13,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 	public SelectLevel (){}
 	public virtual void  Start (){
 	    int currentscore = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
-        (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =  currentscore.ToString();
+        UnityEngine.GameObject.Find("pointlbl").guiText.text =  currentscore.ToString();
        int mute = UnityEngine.PlayerPrefs.GetInt("ismute");
         if(mute == 1)
         UnityEngine.AudioListener.pause = true;
@@ -36,7 +36,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 	    StartCoroutine(LoadLevel3());
 	}
 		public virtual void  back1 (){
-         (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+         UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 		 StartCoroutine(LoadLevelmenu());
 	}
 	public virtual void  OnGUI (){
@@ -56,7 +56,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 		{
 		     if(UnityEngine.GUI.Button(button1,level1))
 				{
-				    (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+				    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 					level1select ();
 				}
 			
@@ -69,8 +69,8 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 						     UnityEngine.PlayerPrefs.SetInt("savedlevel",2);
 						        totalvalue = x-1000;
 						     
-						     (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
-						     (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =  totalvalue.ToString();
+						     UnityEngine.GameObject.Find("btnselectsound").audio.Play();
+						     UnityEngine.GameObject.Find("pointlbl").guiText.text =  totalvalue.ToString();
 						     // The reduced total is saved before the message coroutine starts, so
 						     // leaving the scene does not undo the purchase.
 						     UnityEngine.PlayerPrefs.SetInt ("TotalScore", totalvalue);						   						     
@@ -94,8 +94,8 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 						     UnityEngine.PlayerPrefs.SetInt("savedlevel",3);
 						        totalvalue = x-2500;
 						     
-						     (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
-						     (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =  totalvalue.ToString();
+						     UnityEngine.GameObject.Find("btnselectsound").audio.Play();
+						     UnityEngine.GameObject.Find("pointlbl").guiText.text =  totalvalue.ToString();
 						     UnityEngine.PlayerPrefs.SetInt ("TotalScore", totalvalue);
 						     StartCoroutine(successmsg());
 						 }
@@ -109,12 +109,12 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 		{
 		       if(UnityEngine.GUI.Button(button1,level1))
 				{
-				    (UnityEngine.GameObject.Find("btnselectsound") as UnityEngine.GameObject).audio.Play();
+				    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 					level1select ();
 				}
 			
 		    if(UnityEngine.GUI.Button(button2,level2unlock)){  
-		    (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+		    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 			     level2select();
 			 }
 			  
@@ -127,8 +127,8 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 						     UnityEngine.PlayerPrefs.SetInt("savedlevel",3);
 						        totalvalue = x-2500;
 						     
-						     (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
-						     (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =  totalvalue.ToString();
+						     UnityEngine.GameObject.Find("btnselectsound").audio.Play();
+						     UnityEngine.GameObject.Find("pointlbl").guiText.text =  totalvalue.ToString();
 						     UnityEngine.PlayerPrefs.SetInt ("TotalScore", totalvalue);						     						   						     
 						     StartCoroutine(successmsg());
 						}
@@ -142,18 +142,18 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 		{
 		        if(UnityEngine.GUI.Button(button1,level1))
 				{
-				    (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+				    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 					level1select ();
 				}
 			
 		    if(UnityEngine.GUI.Button(button2,level2unlock)){  
-		    (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+		    UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 			     level2select();
 			 }
 			  
 			      if(UnityEngine.GUI.Button(button3,level3unlock))
 			      {
-			      (UnityEngine.GameObject.Find("btnselectsound")as UnityEngine.GameObject).audio.Play();
+			      UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 			          level3select();
 			      }
 		}
@@ -166,20 +166,20 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 	           UnityEngine.Application.LoadLevel("MenuScene");
 	}
 	public virtual System.Collections.IEnumerator sendwanrning2 (){
-	 (UnityEngine.GameObject.Find("msglbl")as UnityEngine.GameObject).guiText.text ="you must have more than 1000 points to Unlock";
+	 UnityEngine.GameObject.Find("msglbl").guiText.text ="you must have more than 1000 points to Unlock";
 		// The message stays for one second and is then cleared.
 		yield return new UnityEngine.WaitForSeconds(1);
-		(UnityEngine.GameObject.Find("msglbl")as UnityEngine.GameObject).guiText.text =  string.Empty;
+		UnityEngine.GameObject.Find("msglbl").guiText.text =  string.Empty;
 	}
 	public virtual System.Collections.IEnumerator sendwanrning3 (){
-	 (UnityEngine.GameObject.Find("msglbl")as UnityEngine.GameObject).guiText.text ="you must have more than 2500 points to Unlock";
+	 UnityEngine.GameObject.Find("msglbl").guiText.text ="you must have more than 2500 points to Unlock";
 		yield return new UnityEngine.WaitForSeconds(1);
-		(UnityEngine.GameObject.Find("msglbl")as UnityEngine.GameObject).guiText.text =  string.Empty;
+		UnityEngine.GameObject.Find("msglbl").guiText.text =  string.Empty;
 	}
 	public virtual System.Collections.IEnumerator successmsg (){
-	 (UnityEngine.GameObject.Find("msglbl")as UnityEngine.GameObject).guiText.text ="Congo!! You Have Successfully Open New Biker";
+	 UnityEngine.GameObject.Find("msglbl").guiText.text ="Congo!! You Have Successfully Open New Biker";
 		yield return new UnityEngine.WaitForSeconds(1);
-		(UnityEngine.GameObject.Find("msglbl")as UnityEngine.GameObject).guiText.text =  string.Empty;
+		UnityEngine.GameObject.Find("msglbl").guiText.text =  string.Empty;
 	}
     public virtual System.Collections.IEnumerator LoadLevel1 (){
         // This is the same one-frame wait before loading, so the indicator shows first.

@@ -40,7 +40,7 @@ public class SettingMange : MonoBehaviour {
 	   
 		if(GUI.Button(new Rect(Screen.width-200,Screen.height-80,150,40),backtexture)){
 			// Sensitivity is saved only when leaving by the back button.
-			PlayerPrefs.SetFloat("Sensitivity", (float)hSliderValue);
+			PlayerPrefs.SetFloat("Sensitivity", hSliderValue);
 	        Application.LoadLevel("MenuScene");
 		}
 		

@@ -37,7 +37,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
         {
 	        // The speed label shows movespeed divided by 10, so 4000 shows as 400.
 	        var speedoftruck= this.movespeed/10;  
-	       (UnityEngine.GameObject.Find("speedlbl")as UnityEngine.GameObject).guiText.text = speedoftruck.ToString();   
+	       UnityEngine.GameObject.Find("speedlbl").guiText.text = speedoftruck.ToString();   
             transform.Translate(transform.forward * UnityEngine.Time.deltaTime * this.movespeed);
             // frontbuild is moved with the same step as the bike so it keeps its distance ahead of
             // the rider.
@@ -84,9 +84,9 @@ public class bikescript :  UnityEngine.MonoBehaviour
            
             // The score label's text is the running score. int.Parse throws if that text is not a
             // whole number, so the label must start with a number such as "0".
-            int currentscore = int.Parse((UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text);
+            int currentscore = int.Parse(UnityEngine.GameObject.Find("scorelbl").guiText.text);
             int newscore = currentscore + 1;
-            (UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text =  newscore.ToString();
+            UnityEngine.GameObject.Find("scorelbl").guiText.text =  newscore.ToString();
             yield return new UnityEngine.WaitForSeconds(1);
             
         }
@@ -102,7 +102,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
             // scene changes.
             yield return new UnityEngine.WaitForSeconds(1.0f);
             int highscore = UnityEngine.PlayerPrefs.GetInt ("HighScore");
-	     int currentscore = int.Parse((UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text);
+	     int currentscore = int.Parse(UnityEngine.GameObject.Find("scorelbl").guiText.text);
 	     // This sets IsHighScore, which MenuScript reads once to play its sound and then clears.
 	     if(currentscore > highscore){
 	     UnityEngine.PlayerPrefs.SetInt("IsHighScore",1);
@@ -128,7 +128,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
            // A new road piece is placed 1270 + 45 = 1315 units past the collider that was just
            // hit. With the collider at z = 0, the piece appears at z = 1315. The road is rebuilt
            // ahead of the rider this way each time a pathcollider is entered.
-           UnityEngine.GameObject  generatedpath =  UnityEngine.MonoBehaviour.Instantiate(pathtogenerate as UnityEngine.GameObject,new UnityEngine.Vector3(0,0,others.transform.position.z + 1270 +45),UnityEngine.Quaternion.Euler(0,0,0)) as UnityEngine.GameObject;    
+           UnityEngine.GameObject  generatedpath =  UnityEngine.MonoBehaviour.Instantiate(pathtogenerate,new UnityEngine.Vector3(0,0,others.transform.position.z + 1270 +45),UnityEngine.Quaternion.Euler(0,0,0)) as UnityEngine.GameObject;    
                      
                      // The float overload of Random.Range returns a value between its two bounds.
                      // Here that is between -2064.506 and -1931.877, even though the bounds are
@@ -139,7 +139,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
                       // the new piece. With the collider at z = 0, that is z from 100 to 1315.
                       var zpos = UnityEngine.Random.Range(others.transform.position.z + 100, others.transform.position.z + 1270 +45);
                      int rndno;
-                    UnityEngine.GameObject  LANCEREVOX =  UnityEngine.MonoBehaviour.Instantiate(cartogenerate2 as UnityEngine.GameObject,new UnityEngine.Vector3(xpos,ypos,zpos),UnityEngine.Quaternion.Euler(0,0,0)) as UnityEngine.GameObject;   
+                    UnityEngine.GameObject  LANCEREVOX =  UnityEngine.MonoBehaviour.Instantiate(cartogenerate2,new UnityEngine.Vector3(xpos,ypos,zpos),UnityEngine.Quaternion.Euler(0,0,0)) as UnityEngine.GameObject;   
                              // The int overload of Random.Range excludes the upper bound, so this
                              // yields 1 to 4.
                              rndno = UnityEngine.Random.Range(1,5);
@@ -213,14 +213,14 @@ public class bikescript :  UnityEngine.MonoBehaviour
                 UnityEngine.MonoBehaviour.print(" \n\nponit 1 is called");     
                 displaypoint = false;
                  UnityEngine.GameObject.Find("CoinSound").audio.Play();
-                (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text = "+5 Closecall";
-                    int currentscore = int.Parse((UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text);
+                UnityEngine.GameObject.Find("pointlbl").guiText.text = "+5 Closecall";
+                    int currentscore = int.Parse(UnityEngine.GameObject.Find("scorelbl").guiText.text);
                     int newscore = currentscore + 5;
-                   (UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text =  newscore.ToString();
+                   UnityEngine.GameObject.Find("scorelbl").guiText.text =  newscore.ToString();
                 // The +5 message clears after half a second, while the +10 and +20 messages wait a
                 // full second.
                 yield return new UnityEngine.WaitForSeconds(0.5f);
-               (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =   string.Empty;
+               UnityEngine.GameObject.Find("pointlbl").guiText.text =   string.Empty;
                 displaypoint = true;
             }
         }
@@ -231,12 +231,12 @@ public class bikescript :  UnityEngine.MonoBehaviour
                
                 displaypoint = false;
                  UnityEngine.GameObject.Find("CoinSound").audio.Play();
-                (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text = "+10 Closecall";
-                int currentscore = int.Parse((UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text);
+                UnityEngine.GameObject.Find("pointlbl").guiText.text = "+10 Closecall";
+                int currentscore = int.Parse(UnityEngine.GameObject.Find("scorelbl").guiText.text);
                 int newscore = currentscore + 10;
-                (UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text =  newscore.ToString();
+                UnityEngine.GameObject.Find("scorelbl").guiText.text =  newscore.ToString();
                 yield return new UnityEngine.WaitForSeconds(1.0f);
-                (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =   string.Empty;
+                UnityEngine.GameObject.Find("pointlbl").guiText.text =   string.Empty;
                 displaypoint = true;
             }
         }
@@ -246,12 +246,12 @@ public class bikescript :  UnityEngine.MonoBehaviour
             {//display bonus point     
               displaypoint = false;  
                UnityEngine.GameObject.Find("CoinSound").audio.Play();
-                (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text = "+20 Closecall";
-                 int currentscore = int.Parse((UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text);
+                UnityEngine.GameObject.Find("pointlbl").guiText.text = "+20 Closecall";
+                 int currentscore = int.Parse(UnityEngine.GameObject.Find("scorelbl").guiText.text);
                     int newscore = currentscore + 20;
-                    (UnityEngine.GameObject.Find("scorelbl")as UnityEngine.GameObject).guiText.text =  newscore.ToString();
+                    UnityEngine.GameObject.Find("scorelbl").guiText.text =  newscore.ToString();
                 yield return new UnityEngine.WaitForSeconds(1.0f);                
-                (UnityEngine.GameObject.Find("pointlbl")as UnityEngine.GameObject).guiText.text =   string.Empty;
+                UnityEngine.GameObject.Find("pointlbl").guiText.text =   string.Empty;
                 displaypoint = true;
             }
         }

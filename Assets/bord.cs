@@ -7,7 +7,7 @@ public class bord :  UnityEngine.MonoBehaviour
     public virtual void  Start (){
         // ScreenToWorldPoint with z = 8 places the object 8 units in front of the camera. Screen
         // (0,0) is the bottom-left corner, and Screen.width is the right edge.
-        cam = (UnityEngine.GameObject.FindGameObjectWithTag("MainCamera") as UnityEngine.GameObject).camera;
+        cam = UnityEngine.GameObject.FindGameObjectWithTag("MainCamera").camera;
         if(type == 1)    //on left of screen
         transform.position = cam.ScreenToWorldPoint ( new UnityEngine.Vector3(0,0,8)) ;
         else if(type == 2)  //on right of screen

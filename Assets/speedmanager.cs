@@ -142,7 +142,7 @@ public class speedmanager : MonoBehaviour
 		bikeobj.transform.FindChild("Flame").gameObject.SetActiveRecursively(false);
 		if (!((bikescript)bikeobj.GetComponent(typeof(bikescript))).isaccident)
 		{
-			int abcd = 0;
+			int stuntno = 0;
 			string soundname = null;
 			if (bikeobj.tag == "biker1")
 			{
@@ -150,8 +150,8 @@ public class speedmanager : MonoBehaviour
 				// stops a stunt from cutting off one already in progress.
 				if (!GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim1") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim2") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim3") && !GameObject.Find("finalbiker").animation.IsPlaying("blackgirlanim4") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim5"))
 				{
-					abcd = UnityEngine.Random.Range(0, 6);
-					if (abcd == 1)
+					stuntno = UnityEngine.Random.Range(0, 6);
+					if (stuntno == 1)
 					{
 						GameObject.Find("blacksound1").audio.Play();
 						soundname = "blackgirlanim1";
@@ -159,7 +159,7 @@ public class speedmanager : MonoBehaviour
 					}
 					else
 					{
-						if (abcd == 2)
+						if (stuntno == 2)
 						{
 							GameObject.Find("blacksound2").audio.Play();
 							soundname = "blackgirlanim2";
@@ -168,7 +168,7 @@ public class speedmanager : MonoBehaviour
 						}
 						else
 						{
-							if (abcd == 3)
+							if (stuntno == 3)
 							{
 								GameObject.Find("blacksound3").audio.Play();
 								soundname = "blackgirlanim3";
@@ -176,7 +176,7 @@ public class speedmanager : MonoBehaviour
 							}
 							else
 							{
-								if (abcd == 4)
+								if (stuntno == 4)
 								{
 									GameObject.Find("blacksound1").audio.Play();
 									soundname = "blackgirlanim4";
@@ -184,7 +184,7 @@ public class speedmanager : MonoBehaviour
 								}
 								else
 								{
-									if (abcd == 5)
+									if (stuntno == 5)
 									{
 										GameObject.Find("blacksound4").audio.Play();
 										soundname = "blackgirlanim5";
@@ -208,8 +208,8 @@ public class speedmanager : MonoBehaviour
 			{
 				if (!GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim1") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim2") && !GameObject.Find("Hot_Girl_01").animation.IsPlaying("blackgirlanim3") && !GameObject.Find("finalbiker").animation.IsPlaying("blackgirlanim4") && !GameObject.Find("finalbiker").animation.IsPlaying("jack1anim"))
 				{
-					abcd = UnityEngine.Random.Range(0, 3);
-					if (abcd == 1)
+					stuntno = UnityEngine.Random.Range(0, 3);
+					if (stuntno == 1)
 					{
 						GameObject.Find("stuntboy1").audio.Play();
 						soundname = "blackgirlanim1";
@@ -217,7 +217,7 @@ public class speedmanager : MonoBehaviour
 					}
 					else
 					{
-						if (abcd == 2)
+						if (stuntno == 2)
 						{
 							GameObject.Find("stuntboy2").audio.Play();
 							soundname = "blackgirlanim4";
@@ -239,8 +239,8 @@ public class speedmanager : MonoBehaviour
 					// Random.Range with int arguments excludes the upper bound, so the result is 0
 					// to 4. Values 1 to 4 pick a stunt and sound. 0 falls through to the final
 					// branch.
-					abcd = UnityEngine.Random.Range(0, 5);
-					if (abcd == 1)
+					stuntno = UnityEngine.Random.Range(0, 5);
+					if (stuntno == 1)
 					{
 						soundname = "black2anim1";
 						GameObject.Find("stunt1sound").audio.Play();
@@ -251,7 +251,7 @@ public class speedmanager : MonoBehaviour
 					}
 					else
 					{
-						if (abcd == 2)
+						if (stuntno == 2)
 						{
 							GameObject.Find("stunt2sound").audio.Play();
 							soundname = "black2anim2";
@@ -259,7 +259,7 @@ public class speedmanager : MonoBehaviour
 						}
 						else
 						{
-							if (abcd == 3)
+							if (stuntno == 3)
 							{
 								GameObject.Find("stunt3sound").audio.Play();
 								soundname = "black2anim3";
@@ -267,7 +267,7 @@ public class speedmanager : MonoBehaviour
 							}
 							else
 							{
-								if (abcd == 4)
+								if (stuntno == 4)
 								{
 									soundname = "black2anim4";
 									GameObject.Find("stuntsoundwoohoo").audio.Play();
@@ -349,15 +349,15 @@ public class speedmanager : MonoBehaviour
 	/// </summary>
 	public virtual void leftup()
 	{
-		// abc is the upright rider offset for biker1 and biker2, and abc1 is the one for biker3.
+		// riderpos is the upright rider offset for biker1 and biker2, and rider3pos is the one for biker3.
 		// The two rider models need different seat positions.
-		Vector3 abc = new Vector3(1299.224f, 26.95004f, -2418.873f);
-		Vector3 abc1 = new Vector3(1300.432f, 59.58952f, -2479.353f);
+		Vector3 riderpos = new Vector3(1299.224f, 26.95004f, -2418.873f);
+		Vector3 rider3pos = new Vector3(1300.432f, 59.58952f, -2479.353f);
 		int z = 0;
 		GameObject[] tyreup = null;
 		if (bikeobj.transform.tag == "biker1" || bikeobj.transform.tag == "biker2")
 		{
-			GameObject.Find("Hot_Girl_01").transform.localPosition = abc;
+			GameObject.Find("Hot_Girl_01").transform.localPosition = riderpos;
 			int _temp_x = 270;
 			Vector3 _temp_localEulerAngles = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 			_temp_localEulerAngles.x = _temp_x;
@@ -379,7 +379,7 @@ public class speedmanager : MonoBehaviour
 		{
 			if (bikeobj.transform.tag == "biker3")
 			{
-				GameObject.Find("Hot_Girl_01").transform.localPosition = abc1;
+				GameObject.Find("Hot_Girl_01").transform.localPosition = rider3pos;
 				int _temp_x1 = 270;
 				Vector3 _temp_localEulerAngles3 = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 				_temp_localEulerAngles3.x = _temp_x1;
@@ -429,13 +429,13 @@ public class speedmanager : MonoBehaviour
 	/// </summary>
 	public virtual void rightup()
 	{
-		Vector3 abc = new Vector3(1299.224f, 26.95004f, -2418.873f);
-		Vector3 abc1 = new Vector3(1300.432f, 59.58952f, -2479.353f);
+		Vector3 riderpos = new Vector3(1299.224f, 26.95004f, -2418.873f);
+		Vector3 rider3pos = new Vector3(1300.432f, 59.58952f, -2479.353f);
 		int z = 0;
 		GameObject[] tyreup = null;
 		if (bikeobj.transform.tag == "biker1" || bikeobj.transform.tag == "biker2")
 		{
-			GameObject.Find("Hot_Girl_01").transform.localPosition = abc;
+			GameObject.Find("Hot_Girl_01").transform.localPosition = riderpos;
 			int _temp_x = 270;
 			Vector3 _temp_localEulerAngles = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 			_temp_localEulerAngles.x = _temp_x;
@@ -457,7 +457,7 @@ public class speedmanager : MonoBehaviour
 		{
 			if (bikeobj.transform.tag == "biker3")
 			{
-				GameObject.Find("Hot_Girl_01").transform.localPosition = abc1;
+				GameObject.Find("Hot_Girl_01").transform.localPosition = rider3pos;
 				int _temp_x1 = 270;
 				Vector3 _temp_localEulerAngles3 = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 				_temp_localEulerAngles3.x = _temp_x1;
@@ -503,8 +503,8 @@ public class speedmanager : MonoBehaviour
 	/// </summary>
 	public virtual void setleftpos()
 	{
-		Vector3 abc = new Vector3(1341.395f, 29.3512f, -2418.873f);
-		Vector3 abc1 = new Vector3(1341.836f, 27.58005f, -2404.797f);
+		Vector3 riderpos = new Vector3(1341.395f, 29.3512f, -2418.873f);
+		Vector3 rider3pos = new Vector3(1341.836f, 27.58005f, -2404.797f);
 		int z = 0;
 		GameObject[] tyrepos = null;
 		// A local z of -15 is stored by Unity as 345, so reading it back gives 345, not -15.
@@ -514,7 +514,7 @@ public class speedmanager : MonoBehaviour
 		GameObject.Find("Bike_Suzuki_Katana").transform.localEulerAngles = _temp_localEulerAngles;
 		if (bikeobj.transform.tag == "biker1" || bikeobj.transform.tag == "biker2")
 		{
-			GameObject.Find("Hot_Girl_01").transform.localPosition = abc;
+			GameObject.Find("Hot_Girl_01").transform.localPosition = riderpos;
 			float _temp_x = 283.9761f;
 			Vector3 _temp_localEulerAngles1 = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 			_temp_localEulerAngles1.x = _temp_x;
@@ -532,7 +532,7 @@ public class speedmanager : MonoBehaviour
 		{
 			if (bikeobj.transform.tag == "biker3")
 			{
-				GameObject.Find("Hot_Girl_01").transform.localPosition = abc1;
+				GameObject.Find("Hot_Girl_01").transform.localPosition = rider3pos;
 				float _temp_x1 = 285.567f;
 				Vector3 _temp_localEulerAngles4 = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 				_temp_localEulerAngles4.x = _temp_x1;
@@ -576,8 +576,8 @@ public class speedmanager : MonoBehaviour
 	/// </summary>
 	public virtual void setrightpos()
 	{
-		Vector3 abc = new Vector3(1242.64f, 37.88504f, -2413.873f);
-		Vector3 abc1 = new Vector3(1241.058f, 36.34371f, -2396.74f);
+		Vector3 riderpos = new Vector3(1242.64f, 37.88504f, -2413.873f);
+		Vector3 rider3pos = new Vector3(1241.058f, 36.34371f, -2396.74f);
 		int z = 0;
 		GameObject[] tyrepos = null;
 		int _temp_z = 15;
@@ -592,7 +592,7 @@ public class speedmanager : MonoBehaviour
 		GameObject.Find("tyrebk").transform.eulerAngles = _temp_eulerAngles1;
 		if (bikeobj.transform.tag == "biker1" || bikeobj.transform.tag == "biker2")
 		{
-			GameObject.Find("Hot_Girl_01").transform.localPosition = abc;
+			GameObject.Find("Hot_Girl_01").transform.localPosition = riderpos;
 			float _temp_x1 = 287.2705f;
 			Vector3 _temp_localEulerAngles = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 			_temp_localEulerAngles.x = _temp_x1;
@@ -610,7 +610,7 @@ public class speedmanager : MonoBehaviour
 		// so at most one pose is applied.
 		if (bikeobj.transform.tag == "biker3")
 		{
-			GameObject.Find("Hot_Girl_01").transform.localPosition = abc1;
+			GameObject.Find("Hot_Girl_01").transform.localPosition = rider3pos;
 			float _temp_x2 = 289.7852f;
 			Vector3 _temp_localEulerAngles3 = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 			_temp_localEulerAngles3.x = _temp_x2;
@@ -652,13 +652,13 @@ public class speedmanager : MonoBehaviour
 	/// </summary>
 	public virtual void setcenterpos()
 	{
-		Vector3 abc = new Vector3(1299.224f, 26.95004f, -2418.873f);
-		Vector3 abc1 = new Vector3(1300.432f, 59.58952f, -2479.353f);
+		Vector3 riderpos = new Vector3(1299.224f, 26.95004f, -2418.873f);
+		Vector3 rider3pos = new Vector3(1300.432f, 59.58952f, -2479.353f);
 		int z = 0;
 		GameObject[] tyrepos = null;
 		if (bikeobj.transform.tag == "biker1" || bikeobj.transform.tag == "biker2")
 		{
-			GameObject.Find("Hot_Girl_01").transform.localPosition = abc;
+			GameObject.Find("Hot_Girl_01").transform.localPosition = riderpos;
 			int _temp_x = 270;
 			Vector3 _temp_localEulerAngles = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 			_temp_localEulerAngles.x = _temp_x;
@@ -680,7 +680,7 @@ public class speedmanager : MonoBehaviour
 		{
 			if (bikeobj.transform.tag == "biker3")
 			{
-				GameObject.Find("Hot_Girl_01").transform.localPosition = abc1;
+				GameObject.Find("Hot_Girl_01").transform.localPosition = rider3pos;
 				int _temp_x1 = 270;
 				Vector3 _temp_localEulerAngles3 = GameObject.Find("Hot_Girl_01").transform.localEulerAngles;
 				_temp_localEulerAngles3.x = _temp_x1;

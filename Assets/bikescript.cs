@@ -11,8 +11,8 @@ public class bikescript :  UnityEngine.MonoBehaviour
     public  UnityEngine.AudioClip coinsound;
     public  int totalcoin;
     public  UnityEngine.GameObject cointogenerate;   
-    private  float minx = -1931.877f;
-    private  float maxx = -2064.506f;
+    private  float maxx = -1931.877f;
+    private  float minx = -2064.506f;
            public bikescript(){}
     public virtual void Start (){   
         transform.FindChild("Flame").transform.gameObject.SetActiveRecursively(false);        
@@ -131,9 +131,8 @@ public class bikescript :  UnityEngine.MonoBehaviour
            UnityEngine.GameObject  generatedpath =  UnityEngine.MonoBehaviour.Instantiate(pathtogenerate,new UnityEngine.Vector3(0,0,others.transform.position.z + 1270 +45),UnityEngine.Quaternion.Euler(0,0,0)) as UnityEngine.GameObject;    
                      
                      // The float overload of Random.Range returns a value between its two bounds.
-                     // Here that is between -2064.506 and -1931.877, even though the bounds are
-                     // given high-first.
-                     var xpos = UnityEngine.Random.Range(maxx,minx);
+                     // Here that is between -2064.506 and -1931.877.
+                     var xpos = UnityEngine.Random.Range(minx,maxx);
 	                  var ypos = -0.02980614f;
                       // Traffic spawns between 100 units ahead of the collider and the start of
                       // the new piece. With the collider at z = 0, that is z from 100 to 1315.
@@ -173,7 +172,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
                                  LANCEREVOX.transform.FindChild("door_r").renderer.material.color = UnityEngine.Color.white;
                              }    
                       
-                      var xpos2 = UnityEngine.Random.Range(maxx,minx);
+                      var xpos2 = UnityEngine.Random.Range(minx,maxx);
 	                  var ypos2 = 8.96853f;
                       var zpos2 = UnityEngine.Random.Range(generatedpath.transform.position.z, generatedpath.transform.position.z + 20007.84f);
             

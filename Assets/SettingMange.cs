@@ -6,19 +6,19 @@ using UnityEngine;
 /// </summary>
 public class SettingMange : MonoBehaviour {
 	
-	float hSliderValue;
+	float sensitivity;
 	public GUISkin myskin;
 	public Texture2D Onbtn;
 	public Texture2D Offbtn;
 	public Texture2D backtexture;
 	// Use this for initialization
 	void Start () {
-		hSliderValue=PlayerPrefs.GetFloat("Sensitivity");
+		sensitivity=PlayerPrefs.GetFloat("Sensitivity");
 	// GetFloat gives 0 when the key is missing, so a stored 0 counts as unset and becomes 20.
-	if(hSliderValue==0)
+	if(sensitivity==0)
 	{
 		PlayerPrefs.SetFloat("Sensitivity", 20.0f);
-		hSliderValue=20f;
+		sensitivity=20f;
 	}
 	}
 	
@@ -40,7 +40,7 @@ public class SettingMange : MonoBehaviour {
 	   
 		if(GUI.Button(new Rect(Screen.width-200,Screen.height-80,150,40),backtexture)){
 			// Sensitivity is saved only when leaving by the back button.
-			PlayerPrefs.SetFloat("Sensitivity", hSliderValue);
+			PlayerPrefs.SetFloat("Sensitivity", sensitivity);
 	        Application.LoadLevel("MenuScene");
 		}
 		

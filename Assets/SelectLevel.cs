@@ -78,7 +78,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 						 }
 						 else
 						 {
-						   StartCoroutine(sendwanrning2());
+						   StartCoroutine(sendwarning2());
 						 }
 			    print("level2 clicked");
 			 }
@@ -101,7 +101,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 						 }
 						 else
 						 {
-						 StartCoroutine(sendwanrning3());
+						 StartCoroutine(sendwarning3());
 						 }
 			      }
 		}
@@ -134,7 +134,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 						}
 						 else
 						 {
-						  StartCoroutine(sendwanrning3());
+						  StartCoroutine(sendwarning3());
 						 }  
 			      }
 		}
@@ -165,13 +165,13 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 	           if(UnityEngine.GUI.Button (new UnityEngine.Rect (UnityEngine.Screen.width - 200, UnityEngine.Screen.height - 80, 150, 40),backtexture))              	          
 	           UnityEngine.Application.LoadLevel("MenuScene");
 	}
-	public virtual System.Collections.IEnumerator sendwanrning2 (){
+	public virtual System.Collections.IEnumerator sendwarning2 (){
 	 UnityEngine.GameObject.Find("msglbl").guiText.text ="you must have more than 1000 points to Unlock";
 		// The message stays for one second and is then cleared.
 		yield return new UnityEngine.WaitForSeconds(1);
 		UnityEngine.GameObject.Find("msglbl").guiText.text =  string.Empty;
 	}
-	public virtual System.Collections.IEnumerator sendwanrning3 (){
+	public virtual System.Collections.IEnumerator sendwarning3 (){
 	 UnityEngine.GameObject.Find("msglbl").guiText.text ="you must have more than 2500 points to Unlock";
 		yield return new UnityEngine.WaitForSeconds(1);
 		UnityEngine.GameObject.Find("msglbl").guiText.text =  string.Empty;

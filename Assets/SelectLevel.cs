@@ -40,7 +40,7 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 		 StartCoroutine(LoadLevelmenu());
 	}
 	public virtual void  OnGUI (){
-		int x = 0;
+		int totalscore = 0;
 		int totalvalue = 0;
 		// Each button is 200 px square. Offsets of -300, -100 and +100 from the centre place the
 		// three buttons side by side across 600 px.
@@ -50,8 +50,8 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 		// An unset savedlevel reads as 0 and is treated like 1, with only level 1 open.
 		int savedlevel = UnityEngine.PlayerPrefs.GetInt("savedlevel");
 		print("saved level is "+savedlevel);
-		x = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
-		print("totalscore is "+x);
+		totalscore = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
+		print("totalscore is "+totalscore);
 		if(savedlevel == 0 || savedlevel==1)
 		{
 		     if(UnityEngine.GUI.Button(button1,level1))
@@ -63,11 +63,11 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 		    if(UnityEngine.GUI.Button(button2,level2lock)){  
 						// The total must be strictly greater than the price. 1000 points is not
 						// enough, while 1200 unlocks level 2 and leaves 200.
-						if(x> 1000)
+						if(totalscore> 1000)
 						 {
-						        x = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
+						        totalscore = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
 						     UnityEngine.PlayerPrefs.SetInt("savedlevel",2);
-						        totalvalue = x-1000;
+						        totalvalue = totalscore-1000;
 						     
 						     UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 						     UnityEngine.GameObject.Find("pointlbl").guiText.text =  totalvalue.ToString();
@@ -88,11 +88,11 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 			         print("level3 called");
 			        // Unlocking level 3 from here sets savedlevel to 3, which also shows level 2
 			        // as open. For example, 3000 points leaves 500 after the 2500 price.
-			        if(x > 2500)
+			        if(totalscore > 2500)
 			           {
-			                x = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
+			                totalscore = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
 						     UnityEngine.PlayerPrefs.SetInt("savedlevel",3);
-						        totalvalue = x-2500;
+						        totalvalue = totalscore-2500;
 						     
 						     UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 						     UnityEngine.GameObject.Find("pointlbl").guiText.text =  totalvalue.ToString();
@@ -121,11 +121,11 @@ public class SelectLevel :  UnityEngine.MonoBehaviour
 			      if(UnityEngine.GUI.Button(button3,level3lock))
 			      {
 			         print("level3 called");
-			       if(x > 2500)
+			       if(totalscore > 2500)
 			           {
-			                x = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
+			                totalscore = UnityEngine.PlayerPrefs.GetInt ("TotalScore");
 						     UnityEngine.PlayerPrefs.SetInt("savedlevel",3);
-						        totalvalue = x-2500;
+						        totalvalue = totalscore-2500;
 						     
 						     UnityEngine.GameObject.Find("btnselectsound").audio.Play();
 						     UnityEngine.GameObject.Find("pointlbl").guiText.text =  totalvalue.ToString();

@@ -36,8 +36,8 @@ public class bikescript :  UnityEngine.MonoBehaviour
         if(isaccident == false)
         {
 	        // The speed label shows movespeed divided by 10, so 4000 shows as 400.
-	        var speedoftruck= this.movespeed/10;  
-	       UnityEngine.GameObject.Find("speedlbl").guiText.text = speedoftruck.ToString();   
+	        var shownspeed= this.movespeed/10;  
+	       UnityEngine.GameObject.Find("speedlbl").guiText.text = shownspeed.ToString();   
             transform.Translate(transform.forward * UnityEngine.Time.deltaTime * this.movespeed);
             // frontbuild is moved with the same step as the bike so it keeps its distance ahead of
             // the rider.

@@ -180,10 +180,9 @@ public class bikescript :  UnityEngine.MonoBehaviour
     }
        virtual public System.Collections.IEnumerator OnTriggerExit(UnityEngine.Collider others1)
     {
-     // flag is always true, so each check below is just "displaypoint is true". displaypoint stays
+     // displaypoint stays
      // false while a bonus message is showing. Another near miss during that 0.5 s or 1 s window
      // earns nothing.
-     var flag = true ;  
       if(others1.transform.name == "pathcollider") 
         {
           // This removes every tagged car at or behind the collider being left, so traffic does
@@ -207,7 +206,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
         if (others1.transform.tag == "point1")
         {   
             point = 5;  
-            if (displaypoint == flag)
+            if (displaypoint)
             {//display bonus point     
                 UnityEngine.MonoBehaviour.print(" \n\nponit 1 is called");     
                 displaypoint = false;
@@ -225,7 +224,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
         }
         if (others1.transform.tag == "point2")
         {   point = 10;       
-            if (displaypoint == flag)
+            if (displaypoint)
             {//display bonus point     
                
                 displaypoint = false;
@@ -241,7 +240,7 @@ public class bikescript :  UnityEngine.MonoBehaviour
         }
         if (others1.transform.tag == "point3")
         {   point = 20;     
-            if (displaypoint == flag)
+            if (displaypoint)
             {//display bonus point     
               displaypoint = false;  
                UnityEngine.GameObject.Find("CoinSound").audio.Play();

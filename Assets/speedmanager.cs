@@ -78,7 +78,7 @@ public class speedmanager : MonoBehaviour
 				}
 			}
 		}
-		int i = new int();
+		int i = 0;
 		GameObject[] tyre1 = null;
 		// Tagged objects are looked up every frame, so tyres added or removed at run time are
 		// picked up. An empty result just skips the loop.

@@ -79,17 +79,17 @@ public class speedmanager : MonoBehaviour
 			}
 		}
 		int i = 0;
-		GameObject[] tyre1 = null;
+		GameObject[] tyres = null;
 		// Tagged objects are looked up every frame, so tyres added or removed at run time are
 		// picked up. An empty result just skips the loop.
-		tyre1 = GameObject.FindGameObjectsWithTag("tyrebk");
-		for (i = 0; i < tyre1.Length; i++)
+		tyres = GameObject.FindGameObjectsWithTag("tyrebk");
+		for (i = 0; i < tyres.Length; i++)
 		{
-			if (tyre1[i] != null)
+			if (tyres[i] != null)
 			{
 				// Every wheel spin clip plays at 5x speed. The steering methods set the same 5x
 				// speed, so the spin rate does not change when the lean pose changes.
-				tyre1[i].animation["suzukitire"].speed = 5f;
+				tyres[i].animation["suzukitire"].speed = 5f;
 			}
 		}
 		// Outside a boost, speed eases back by 10 per frame until it is no longer above 600. For
